@@ -19,9 +19,9 @@ namespace ClanLeaderMarker
                 new Harmony("mod.ClanLeaderMarker")
                     .PatchAll();
             }
-            catch (Exception running)
+            catch (Exception exception)
             {
-                MessageBox.Show("Couldn't apply Harmony due to: " + running.FlattenException());
+                MessageBox.Show("Couldn't apply Harmony due to: " + exception.FlattenException());
             }
         }
     }
